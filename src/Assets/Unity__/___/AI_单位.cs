@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AI_单位 : MonoBehaviour
+{
+    public float 生命值;
+}

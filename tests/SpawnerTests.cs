@@ -19,10 +19,10 @@ public class SpawnerTests
         for (float t = 0; t < seconds; t += 0.25f) Time.Frame(0.25f);
     }
 
-    // Frames with towers until the spawner waits or stops.
+    // Frames with towers until the spawner waits or stops, a minute at most.
     void Play()
     {
-        while (刷怪器.波数_激活) Scene.Frame();
+        for (int i = 0; i < 240 && 刷怪器.波数_激活; i++) Scene.Frame();
     }
 
     [Fact]

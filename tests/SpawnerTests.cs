@@ -45,7 +45,7 @@ public class SpawnerTests
     {
         刷怪器.开始();
         Run(8);
-        foreach (var e in 敌人) UnityEngine.Object.Destroy(e);
+        Scene.Frame();
         Run(4.5f);
         Assert.Empty(敌人);
         Run(1);
